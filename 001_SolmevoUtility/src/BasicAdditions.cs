@@ -29,6 +29,10 @@ namespace Solmevo.Utility {
             }
         }
 
+        public static string nullIfEmpty(this string value) {
+            return string.IsNullOrEmpty(value) ? null : value;
+        }
+
         public static bool isValidEmailAddress(this string value) {
             Regex m_RegEx = new Regex("\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*");
             if (!m_RegEx.IsMatch(value)) {

@@ -59,7 +59,7 @@ namespace Solmevo.Utility {
             MessageDetailForm.ShowError(message, details);
         }
 
-        public static void error(string message, object[] parameters) {
+        public static void error(string message, params object[] parameters) {
             String caption = Properties.Resources.ErrorDialogCaption;
 
             Dialogs.error(String.Format(message, parameters));
@@ -69,7 +69,7 @@ namespace Solmevo.Utility {
             return MessageDetailForm.ShowConfirmation(message);
         }
 
-        public static bool confirm(string message, object[] parameters) {
+        public static bool confirm(string message, params object[] parameters) {
             return MessageDetailForm.ShowConfirmation(String.Format(message, parameters));
         }
 
@@ -77,7 +77,7 @@ namespace Solmevo.Utility {
             MessageDetailForm.ShowInfo(message);
         }
 
-        public static void info(string message, object[] parameters) {
+        public static void info(string message, params object[] parameters) {
             MessageDetailForm.ShowInfo(String.Format(message, parameters));
         }
 

@@ -36,7 +36,7 @@ namespace Solmevo.Utility {
             logObject = new DBLogger(sourceName, connectionString, "logs");
         }
 
-        public enum DebugType { General, Discovery }
+        public enum DebugType { General, Discovery, Debug = General, Applicaiton = Discovery, Normal = Discovery }
         public static HashSet<DebugType> enabledDebugTypes = new HashSet<DebugType>(); 
 
         public static void enableDebugType(DebugType dType, bool enabled) {
@@ -88,7 +88,7 @@ namespace Solmevo.Utility {
 			}
 		}
 
-        public static void logInfo(string log, object[] data) {
+        public static void logInfo(string log, params object[] data) {
             if (logObject != null) {
                 logObject.writeLog("I", log, data);
             }

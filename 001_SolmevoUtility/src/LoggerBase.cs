@@ -8,7 +8,10 @@ namespace Solmevo.Utility {
         Success,
         PartialSuccess, 
         Exception,
-        Fail
+        Fail,
+        APP_ERROR,
+        DB_ERROR,
+        InvalidArgument
     } 
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using ServerInterface;
+using Solmevo.Utility;
 
 namespace Conductor
 {

@@ -7,10 +7,9 @@ using System.Xml.XPath;
 using System.Text;
 using Solmevo.Utility;
 using System.Runtime.InteropServices;
-using Solmevo.Utility.CDataGridView;
+using static Solmevo.Utility.CDataGridView;
 using System.ComponentModel;
 using System.Diagnostics;
-using DDay.iCal;
 using System.Drawing;
 
 namespace Conductor

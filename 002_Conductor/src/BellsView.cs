@@ -81,7 +81,7 @@ namespace Conductor
 
             // Subscribed for the view's lifetime; the handler reloads only when the Buttons table
             // changed.
-            NotificationCentre.Global.OnDatabaseChange += new NotificationCentre.DatabaseChangedEventHandler(global_OnDatabaseChange);
+            NotificationCentre.global.OnDatabaseChange += new NotificationCentre.DatabaseChangedEventHandler(global_OnDatabaseChange);
         }
 
         #region Interface implementation
@@ -265,7 +265,7 @@ namespace Conductor
             // read it back.
             info.processId = cmd.sessionId;
             if (buttonKind == ButtonKind.EmergencyAlerts)
-                NotificationCentre.Global.emergencyAlertInitiated(info.processId, bttn.Text);
+                NotificationCentre.global.emergencyAlertInitiated(info.processId, bttn.Text);
         }
         #endregion
 

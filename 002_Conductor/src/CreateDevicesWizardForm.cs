@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Solmevo.Utility;
 
 using ServerInterface;
-using ServerInterface.SubnetScanCommand;
+using static ServerInterface.SubnetScanCommand;
 
 namespace Conductor
 {
@@ -385,7 +385,7 @@ namespace Conductor
             this.col_IPAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_Attributes = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_Zones = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.devicesToolbar = new Solmevo.Utility.CToolStrip(this.components);
+            this.devicesToolbar = new Conductor.CToolStrip(this.components);
             this.editBttn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.defaultsItem = new System.Windows.Forms.ToolStripButton();

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Solmevo.Utility;
-using ServerInterface.SubnetScanCommand;
+using static ServerInterface.SubnetScanCommand;
 
 namespace Conductor
 {

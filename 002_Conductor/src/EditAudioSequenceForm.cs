@@ -174,7 +174,7 @@ namespace Conductor
 		private void insertListViewItem(SeqStep ss) {
 			ListViewItem item;
 
-			if (ss.kind == SeqStep.SeqStepKind.Audio) {
+			if (ss.kind == SeqStep.SeqStepKind.AudioStep) {
 				item = audioListView.Items.Add(ss.fileName);
 			} else {
 				item = audioListView.Items.Add("Delay");

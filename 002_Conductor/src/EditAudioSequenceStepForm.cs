@@ -271,7 +271,7 @@ namespace Conductor
                 {
                     // INVALID_VALUE gets its own message because the server rejected the file's
                     // format.
-                    if (cmd.result == APIMessage.APIMessageResult.INVALID_VALUE)
+                    if (cmd.result == APIMessage.ErrorCodes.ERROR_INVALID_AUDIO_FORMAT)
                     {
                         Dialogs.error(Properties.Resources.err_FileUploadErrorInvalidFormat, cmd.errors);
                     }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Solmevo.Utility;
 using ServerInterface;
-using ConductorLib;
 
 namespace Conductor
 {
@@ -560,7 +559,7 @@ namespace Conductor
 					where d.isintercom == true
 					select d;
 
-				foreach (ConductorLib.device z in q)
+				foreach (device z in q)
 				{
 					// Devices configured as microphone sources are left out, so a source is never
 					// offered as a call destination.
@@ -691,7 +690,7 @@ namespace Conductor
 		/// a start entry followed by a failure entry. The control address, GPO and port come from
 		/// the source device and are passed to the progress dialog.
 		/// </summary>
-		private void call(long sourceId, long deviceID, ConductorLib.Priority.Level priority)
+		private void call(long sourceId, long deviceID, Priority.Level priority)
 		{
 			updateControlStates();
 			

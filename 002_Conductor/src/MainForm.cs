@@ -811,7 +811,7 @@ namespace Conductor
                   else
                      Setup.address = AppOptions.currentServer.dbServerAddress;
                   Setup.port = (int)AppOptions.currentServer.conductorServerPort;
-                  Setup.urlRewriteMode = AppOptions.currentServer.urlRewriteMode;
+                  Setup.urlRewriteMode = (int)AppOptions.currentServer.urlRewriteMode;
                   // The API password is set only when API security is enabled in the system
                   // options.
                   if (SystemOptions.value(SysOptKeys.APISecurityEnabled, false))

@@ -410,7 +410,7 @@ namespace Conductor
                 {
                     // An invalid-format rejection gets its own message. Every other failure gets
                     // the generic upload error.
-                    if (cmd.result == APIMessage.Results.ERROR_INVALID_AUDIO_FORMAT)  // -4
+                    if (cmd.result == APIMessage.ErrorCodes.ERROR_INVALID_AUDIO_FORMAT)  // -4
                     {
                         Dialogs.error(Properties.Resources.err_FileUploadErrorInvalidFormat, cmd.errors);
                     }

@@ -163,7 +163,7 @@ namespace Conductor
 			// index shows the full list.
 			switch (e.criteriaIndex) {
 			case 0:	// Name
-				if (e.filterOperator == FilterEventArgs.FilterOperator.contains) {
+				if (e.filterOperator == FilterEventArgs.FilterOperator.Contains) {
 					// Case-insensitive substring match under the current culture, e.g. "ar"
 					// matches "Car Park".
 					loadList((x) => x.name.IndexOf(e.filterText, StringComparison.CurrentCultureIgnoreCase) > -1);

@@ -139,7 +139,7 @@ namespace Conductor
                 default: predicate = null; break;
                 case 0:
                     {
-                        if (e.filterOperator == FilterEventArgs.FilterOperator.contains)
+                        if (e.filterOperator == FilterEventArgs.FilterOperator.Contains)
                         {
                             // Both branches match names using the current culture and ignore case.
                             predicate = x => x.groupname.IndexOf(e.filterText, StringComparison.CurrentCultureIgnoreCase) > -1;

@@ -79,7 +79,7 @@ namespace Conductor {
 
       public bool hotspotSelected(Object sender, Hotspot selectedHotspot, bool modifierPressed) {
          // Only zone hotspots are handled; other link kinds return false.
-         if (selectedHotspot.linkKind == Hotspot.LinkType.zone) {
+         if (selectedHotspot.linkKind == Hotspot.LinkKind.Zone) {
             selectGridItem(selectedHotspot.recordId);
             return true;
          }
