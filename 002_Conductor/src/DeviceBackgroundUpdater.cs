@@ -68,6 +68,7 @@ namespace Conductor
                     try
                     {
                         deviceInfoList = getDeviceList.send();
+                        errorCode = APIMessage.ErrorCodes.Success;
                     }
                     catch
                     {

@@ -96,6 +96,7 @@ namespace Conductor
                 }
             }
 
+            AppOptions.showAttributes = showAttributesCheck.Checked;
             AppOptions.showAttributeColours = attrColoursCheck.Checked;
             AppOptions.showZoneGroupColours = zoneGroupColoursCheck.Checked;
             // Both lists are cleared and refilled from the list boxes, so the saved order is the
