@@ -8,4 +8,6 @@ pg_ctlcluster "$(pg_lsclusters -h | awk '$2=="conductortest" {print $1}')" condu
 for i in $(seq 30); do pg_isready -q -h 127.0.0.1 -p 5433 && break; sleep 1; done
 su postgres -c "psql -p 5433 -tAc \"SELECT 1 FROM pg_roles WHERE rolname='conductor'\"" | grep -q 1 ||
     su postgres -c "psql -p 5433 -qc \"CREATE ROLE conductor LOGIN CREATEDB PASSWORD 'conductor'\""
+# The program's options file and the server stand-in's audio folder go to a scratch home of the tests.
+export XDG_CONFIG_HOME=$(mktemp -d) XDG_DATA_HOME=$(mktemp -d)
 dotnet test tests/Conductor.Tests/Conductor.Tests.csproj --no-build -nologo

@@ -5,26 +5,13 @@ using Devart.Data.PostgreSql;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// (Re)creates the database "conductor" from 002_Conductor/db/schema.sql once per run, on the
-    /// tests' own PostgreSQL cluster (port CONDUCTOR_TEST_PORT, default 5433; test.sh starts it).
+    /// Points the program's own settings (AppOptions.currentServer, read by DB.connectionString) at the
+    /// tests' PostgreSQL cluster (port CONDUCTOR_TEST_PORT, default 5433; test.sh starts it) and
+    /// recreates the database "conductor" there from 002_Conductor/db/schema.sql once per run.
     /// </summary>
     static class TestDb
     {
         public static readonly string ConnectionString = create();
-
-        // Built as DB.connectionString builds it from AppOptions.currentServer.
-        static string build(string database)
-        {
-            PgSqlConnectionStringBuilder s = new PgSqlConnectionStringBuilder();
-            s.Host = "127.0.0.1";
-            s.Database = database;
-            s.Port = int.Parse(Environment.GetEnvironmentVariable("CONDUCTOR_TEST_PORT") ?? "5433");
-            s.UserId = "conductor";
-            s.Password = "conductor";
-            s.ConnectionTimeout = 10;
-            s.DefaultCommandTimeout = 10;
-            return s.ConnectionString;
-        }
 
         static void exec(string connectionString, string sql)
         {
@@ -39,11 +26,19 @@ namespace Conductor.Tests
 
         static string create()
         {
-            string name = "conductor";
-            exec(build("postgres"), "DROP DATABASE IF EXISTS \"" + name + "\" WITH (FORCE)");
-            exec(build("postgres"), "CREATE DATABASE \"" + name + "\"");
-            exec(build(name), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
-            return build(name);
+            AppOptions.currentServer = new AppOptions.ServerInfo
+            {
+                name = "test", dbServerAddress = "127.0.0.1", dbServerLogin = "conductor", dbServerPassword = "conductor",
+                dbServerPort = short.Parse(Environment.GetEnvironmentVariable("CONDUCTOR_TEST_PORT") ?? "5433"),
+                conductorServerAddress = "127.0.0.1", conductorServerPort = 80
+            };
+            PgSqlConnectionStringBuilder admin = new PgSqlConnectionStringBuilder { ConnectionString = DB.connectionString };
+            admin.Database = "postgres";
+            exec(admin.ConnectionString, "DROP DATABASE IF EXISTS conductor WITH (FORCE)");
+            exec(admin.ConnectionString, "CREATE DATABASE conductor");
+            exec(DB.connectionString, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
+            DB.open();
+            return DB.connectionString;
         }
     }
 }
