@@ -498,10 +498,10 @@ namespace Conductor {
             // 
             // col_Message
             // 
-            this.col_Message.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.col_Message.DataPropertyName = "message";
             this.col_Message.HeaderText = "Message";
             this.col_Message.Name = DiagView.colMessage;
+            this.col_Message.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.col_Message.ReadOnly = true;
             // 
             // col_id

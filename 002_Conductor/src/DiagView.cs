@@ -35,7 +35,7 @@ namespace Conductor {
         /// </summary>
         public DiagView() {
             columnWidths = new CDataGridView.DataGridColumnWidths() {
-                {colId, new CDataGridView.DataGridColumnSizeInfo(){ width=0, fill=false, fillProportion=1}},
+                {colId, new CDataGridView.DataGridColumnSizeInfo(){ width=5, fill=false, fillProportion=1}},
                 {colType, new CDataGridView.DataGridColumnSizeInfo(){ width=40, fill=false, fillProportion=100}},
                 {colSource, new CDataGridView.DataGridColumnSizeInfo(){ width=100, fill=false, fillProportion=100}},
                 {colThreadId, new CDataGridView.DataGridColumnSizeInfo(){ width=70, fill=false, fillProportion=100}},
@@ -703,7 +703,7 @@ namespace Conductor {
                 foreach (DataGridViewRow row in logsDataGridView.SelectedRows) {
                     // Only rows with an Int64 id get an update. Because the id is numeric, joining
                     // it into the SQL adds only digits.
-                    if (row.Cells[colId].ValueType == typeof(Int64)) {
+                    if (row.Cells[colId].Value is Int64) {
                         long id = (Int64)row.Cells[colId].Value;
 
                         PgSqlCommand updateCmd = (PgSqlCommand)logsTableAdapter.Connection.CreateCommand();

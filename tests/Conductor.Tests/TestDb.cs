@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using Devart.Data.PostgreSql;
+using Xunit;
+
+// The tests share one database, the program's static settings and its message boxes: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Conductor.Tests
 {
