@@ -211,7 +211,9 @@ namespace Solmevo.Utility {
                 activateFilter();
                 return true;
             }
-            return base.ProcessCmdKey(ref msg, keyData);
+            // In a toolbar's overflow the top-level control is a drop-down, which Mono's menu
+            // shortcut check casts to Form and throws on; shortcuts are skipped there.
+            return TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void FilterView_Resize(object sender, EventArgs e) {

@@ -173,7 +173,7 @@ namespace Conductor
             {
                 if (info.processId > 0)
                 {
-                    Solmevo.Utility.Logger.logInfo(Conductor.Properties.Resources.log_UserStoppedControl, AppOptions.userName, bttnCtl.Text);
+                    Solmevo.Utility.Logger.logInfo(Conductor.Properties.Resources.log_UserStoppedControl, AppOptions.userName, info.caption);
                     ServerInterface.StopProcessCommand cmd = new ServerInterface.StopProcessCommand(info.processId);
                     // processId is cleared whether or not the stop command succeeds, so the toggle
                     // never stays tied to a process it failed to stop.

@@ -1868,6 +1868,7 @@ namespace Conductor
                         {
                             starttime = evt.starttime,
                             sequenceid = evt.sequenceid,
+                            triggerid = evt.triggerid,
                             eventname = evt.eventname,
                             colour = evt.colour
                         };

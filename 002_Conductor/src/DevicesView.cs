@@ -1352,7 +1352,14 @@ namespace Conductor
         private void openURL(String url)
         {
             // The stored IP address is opened as a plain http URL in the default browser.
-            System.Diagnostics.Process.Start("http://" + url);
+            try
+            {
+                System.Diagnostics.Process.Start("http://" + url);
+            }
+            catch (Exception ex)
+            {
+                Dialogs.error(Conductor.Properties.Resources.err_CannotOpenFile, "http://" + url + "\n" + ex.Message);
+            }
         }
 
         private void requestServerQueryAllDevices()

@@ -111,11 +111,11 @@ namespace Conductor
         // Prevent the system button theme from setting the text colour
         private void colourButton_Paint(object sender, PaintEventArgs e)
         {
-            var rb = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Button.PushButton.Normal);
-
             Rectangle bounds = (sender as Button).Bounds;
 
-            rb.DrawBackground(e.Graphics, bounds);
+            // Without visual styles (Mono) the renderer throws; the button keeps its own background.
+            if (System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported)
+                new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Button.PushButton.Normal).DrawBackground(e.Graphics, bounds);
 
 
             // Draw the colour ball

@@ -356,7 +356,14 @@ namespace Conductor
                 // empty name starts the tool with no file.
                 cmdLine += "\"" + fileName + "\"";
             }
-            Process.Start(path, cmdLine);
+            try
+            {
+                Process.Start(path, cmdLine);
+            }
+            catch (Exception ex)
+            {
+                Dialogs.error(Properties.Resources.err_CannotOpenFile, path + "\n" + ex.Message);
+            }
         }
 
         #region Windows Form Designer generated code

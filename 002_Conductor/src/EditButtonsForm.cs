@@ -231,7 +231,8 @@ namespace Conductor {
             b.caption = form.caption;
             b.description = form.description;
             b.category = form.category;
-            b.iconindex = form.iconIndex;
+            // No icon chosen gives -2 (no combo entry); it is stored as -1, the placeholder.
+            b.iconindex = Math.Max(form.iconIndex, -1);
             b.confirm = form.confirm;
             b.alwaysallzones = form.toAllZones;
             // The editor gives the audio sequence by name, "" for none, and -1 for no list or trigger.

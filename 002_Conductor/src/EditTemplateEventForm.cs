@@ -238,9 +238,10 @@ namespace Conductor
 
         private void colourButton_Paint(object sender, PaintEventArgs e)
             {
-            VisualStyleRenderer renderer = new VisualStyleRenderer(VisualStyleElement.Button.PushButton.Normal);
             Rectangle r = ((Button)sender).Bounds;
-            renderer.DrawBackground(e.Graphics, r);
+            // Without visual styles (Mono) the renderer throws; the button keeps its own background.
+            if (VisualStyleRenderer.IsSupported)
+                new VisualStyleRenderer(VisualStyleElement.Button.PushButton.Normal).DrawBackground(e.Graphics, r);
 
             // The swatch is twice as wide as it is high and centred. For a 39×20 button, d = 6,
             // giving a 12×6 rectangle at (13, 7).

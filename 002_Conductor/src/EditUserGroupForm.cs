@@ -598,7 +598,9 @@ namespace Conductor
             if (userGrid.SelectedRows.Count > 0)
             {
                 var rowIndex = userGrid.SelectedRows[0].Index;
-                return (userData[rowIndex].name == "admin");
+                // Mono raises SelectionChanged while a deleted row is removed, before the rows are
+                // renumbered, so the index can be one past the end of userData.
+                return (rowIndex < userData.Count && userData[rowIndex].name == "admin");
             }
 
             return false;

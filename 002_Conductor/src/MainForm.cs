@@ -334,9 +334,17 @@ namespace Conductor
 
 
       /// <summary>
-      /// Called when a hotspot is selected in one of the maps.
+      /// Called when a hotspot is selected in one of the maps. The switch waits until the map
+      /// dialog has closed: Mono keeps this form disabled under a modal dialog, and PerformClick
+      /// does nothing on a disabled button.
       /// </summary>
       void global_OnMapHotspotSelected(object sender, NotificationCentre.MapHotspotSelectedEventArgs args)
+      {
+         BeginInvoke((MethodInvoker)(() => showMapHotspotRecord(args)));
+      }
+
+
+      void showMapHotspotRecord(NotificationCentre.MapHotspotSelectedEventArgs args)
       {
          // switch to desired view and select hotspot
          if (args.kind == Hotspot.LinkKind.Device)
@@ -482,7 +490,14 @@ namespace Conductor
 
       private void topicViewer_LinkClicked(object sender, LinkClickedEventArgs e)
       {
-         System.Diagnostics.Process.Start(e.LinkText);
+         try
+         {
+            System.Diagnostics.Process.Start(e.LinkText);
+         }
+         catch (Exception ex)
+         {
+            Dialogs.error(Properties.Resources.err_CannotOpenFile, e.LinkText + "\n" + ex.Message);
+         }
       }
 
 
@@ -1321,6 +1336,8 @@ namespace Conductor
                         new ErrorInfo(DB.lastException)
                         );
                }
+               else
+                  AppOptions.userPassword = form.password;
             }
          }
       }
@@ -1776,9 +1793,9 @@ namespace Conductor
       /// </summary>
       private void showMessageNotification(MessageType msg)
       {
-         // Only one notice exists at a time. A new request while one is open is ignored until
-         // hideMessageNotification clears it.
-         if (modelessMessageForm == null)
+         // Only one notice exists at a time. A new request while one is open is ignored; one the
+         // user has closed no longer counts.
+         if (modelessMessageForm == null || modelessMessageForm.IsDisposed)
          {
             modelessMessageForm = new ModelessMessageForm();
             if (msg == MessageType.LicenseWarning)

@@ -462,7 +462,14 @@ namespace Conductor
                 cmdLine = cmdLine + "\"" + fileName + "\"";
             }
 
-            Process.Start(path, cmdLine);
+            try
+            {
+                Process.Start(path, cmdLine);
+            }
+            catch (Exception ex)
+            {
+                Dialogs.error(Properties.Resources.err_CannotOpenFile, path + "\n" + ex.Message);
+            }
         }
         //==============================================================================================
 

@@ -27,6 +27,7 @@ namespace Conductor {
           if (file_contents != null) {
             using (MemoryStream ms = new MemoryStream(file_contents)) {
               myPlayer = new System.Media.SoundPlayer(ms);
+              myPlayer.Load();    // read the stream before it closes; Mono loads it on Play's own thread
               myPlayer.Play();
             }
             return true;

@@ -155,13 +155,13 @@ namespace ServerInterface
             public SessionInfoList sessions = new SessionInfoList();
             public DateTime serverTime;
 
-            // Names replace ids in a status after it is read, so only ids, codes and the shown
-            // time (to the minute) are compared.
+            // Names replace ids in a status after it is read, so only ids, codes and the server
+            // time (to the second, as the clock of a real server moves on) are compared.
             public bool hasChanged(Status other) { return key() != other.key(); }
 
             string key()
             {
-                return errorCode + "|" + expirationDays + "|" + serverTime.ToShortTimeString() + "|"
+                return errorCode + "|" + expirationDays + "|" + serverTime.ToLongTimeString() + "|"
                     + string.Join(",", sessions.Select(s => s.id)) + "|" + string.Join(",", actions.Select(a => a.id));
             }
         }
