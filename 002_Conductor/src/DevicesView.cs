@@ -1352,14 +1352,7 @@ namespace Conductor
         private void openURL(String url)
         {
             // The stored IP address is opened as a plain http URL in the default browser.
-            try
-            {
-                System.Diagnostics.Process.Start("http://" + url);
-            }
-            catch (Exception ex)
-            {
-                Dialogs.error(Conductor.Properties.Resources.err_CannotOpenFile, "http://" + url + "\n" + ex.Message);
-            }
+            DialogHelpers.startProcess("http://" + url);
         }
 
         private void requestServerQueryAllDevices()

@@ -362,14 +362,7 @@ namespace Conductor
 			if (devicesGrid.SelectedRows.Count == 1)
 			{
 				Device dev = deviceData[devicesGrid.SelectedRows[0].Index];
-				try
-				{
-					System.Diagnostics.Process.Start("http://" + dev.ipAddress);
-				}
-				catch (Exception ex)
-				{
-					Dialogs.error(Properties.Resources.err_CannotOpenFile, "http://" + dev.ipAddress + "\n" + ex.Message);
-				}
+				DialogHelpers.startProcess("http://" + dev.ipAddress);
 			}
 		}
 

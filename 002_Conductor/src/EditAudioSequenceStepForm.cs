@@ -356,14 +356,7 @@ namespace Conductor
                 // empty name starts the tool with no file.
                 cmdLine += "\"" + fileName + "\"";
             }
-            try
-            {
-                Process.Start(path, cmdLine);
-            }
-            catch (Exception ex)
-            {
-                Dialogs.error(Properties.Resources.err_CannotOpenFile, path + "\n" + ex.Message);
-            }
+            DialogHelpers.startProcess(path, cmdLine);
         }
 
         #region Windows Form Designer generated code

@@ -490,14 +490,7 @@ namespace Conductor
 
       private void topicViewer_LinkClicked(object sender, LinkClickedEventArgs e)
       {
-         try
-         {
-            System.Diagnostics.Process.Start(e.LinkText);
-         }
-         catch (Exception ex)
-         {
-            Dialogs.error(Properties.Resources.err_CannotOpenFile, e.LinkText + "\n" + ex.Message);
-         }
+         DialogHelpers.startProcess(e.LinkText);
       }
 
 

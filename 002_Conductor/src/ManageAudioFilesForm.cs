@@ -462,14 +462,7 @@ namespace Conductor
                 cmdLine = cmdLine + "\"" + fileName + "\"";
             }
 
-            try
-            {
-                Process.Start(path, cmdLine);
-            }
-            catch (Exception ex)
-            {
-                Dialogs.error(Properties.Resources.err_CannotOpenFile, path + "\n" + ex.Message);
-            }
+            DialogHelpers.startProcess(path, cmdLine);
         }
         //==============================================================================================
 
