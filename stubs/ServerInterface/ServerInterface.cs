@@ -195,57 +195,43 @@ namespace ServerInterface
         }
     }
 
-    public class PACommand : APIMessage
+    /// <summary>A command that starts a session (P.A., intercom, play), listed until it is stopped.</summary>
+    public abstract class SessionCommand : APIMessage
     {
-        StatusCommand.Status.SessionInfo info;
+        protected StatusCommand.Status.SessionInfo info;
         public long sessionId;
 
+        protected override ErrorCodes execute()
+        {
+            sessionId = Server.startSession(info.copy());
+            return ErrorCodes.Success;
+        }
+    }
+
+    public class PACommand : SessionCommand
+    {
         public PACommand(long sourceDeviceId, DestinationType destinationType, List<long> destinationIds, int priority)
         {
             info = new StatusCommand.Status.SessionInfo { kind = "pa", sourceDevice = sourceDeviceId.ToString(),
                 destAll = destinationType == DestinationType.AllZones, priority = priority };
         }
-
-        protected override ErrorCodes execute()
-        {
-            sessionId = Server.startSession(info.copy());
-            return ErrorCodes.Success;
-        }
     }
 
-    public class IntercomCommand : APIMessage
+    public class IntercomCommand : SessionCommand
     {
-        StatusCommand.Status.SessionInfo info;
-        public long sessionId;
-
         public IntercomCommand(long sourceDeviceId, long destDeviceId, int priority)
         {
             info = new StatusCommand.Status.SessionInfo { kind = "intercom", sourceDevice = sourceDeviceId.ToString(),
                 destDevice = destDeviceId.ToString(), priority = priority };
         }
-
-        protected override ErrorCodes execute()
-        {
-            sessionId = Server.startSession(info.copy());
-            return ErrorCodes.Success;
-        }
     }
 
-    public class PlayCommand : APIMessage
+    public class PlayCommand : SessionCommand
     {
-        StatusCommand.Status.SessionInfo info;
-        public long sessionId;
-
         public PlayCommand(long sequenceId, long deviceId)
         {
             info = new StatusCommand.Status.SessionInfo { kind = "audiostream", audioSequence = sequenceId.ToString(),
                 destDevice = deviceId.ToString() };
-        }
-
-        protected override ErrorCodes execute()
-        {
-            sessionId = Server.startSession(info.copy());
-            return ErrorCodes.Success;
         }
     }
 
