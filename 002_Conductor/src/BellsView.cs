@@ -194,7 +194,10 @@ namespace Conductor
                 if (info.confirm == true)
                 {
                     if (Solmevo.Utility.Dialogs.confirm(Conductor.Properties.Resources.dlg_ConfirmControlActivation) == false)
+                    {
+                        bttnCtl.Checked = false;
                         return;
+                    }
                 }
                 Solmevo.Utility.Logger.logInfo(Conductor.Properties.Resources.log_UserStartedControl, AppOptions.userName, bttnCtl.Text);
                 ServerInterface.ExecuteButtonCommand cmd = new ServerInterface.ExecuteButtonCommand(info.buttonId);

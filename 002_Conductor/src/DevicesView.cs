@@ -723,6 +723,7 @@ namespace Conductor
                 col = this.deviceGrid.SortedColumn;
             }
 
+            this.deviceGrid.ClearSelection();
             this.data.Clear();
 
             foreach (DeviceGridData z in q)

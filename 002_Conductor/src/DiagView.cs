@@ -752,7 +752,7 @@ namespace Conductor {
         private void refetchData() {
             int limit = limitEdit.Text.ToIntDef(500);
 
-            if (limit > 50000) {
+            if (limit > 100000) {
                 limit = 100000;
                 limitEdit.Text = limit.ToString();
                 Dialogs.info(Conductor.Properties.Resources.dlg_LogsAreLimited);

@@ -225,6 +225,7 @@ namespace Conductor
             this.monthGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.monthGrid.RowTemplate.Height = 40;
             this.monthGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.monthGrid.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.monthGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.monthGrid.ShowCellErrors = false;
             this.monthGrid.ShowEditingIcon = false;

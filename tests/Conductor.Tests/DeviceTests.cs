@@ -90,6 +90,28 @@ namespace Conductor.Tests
         }
 
         [Fact]
+        public void severalSelectedDevicesAreDeletedAtOnceAndTheRestStayListed()
+        {
+            string[] gone = { uid("Dev"), uid("Dev"), uid("Dev") };
+            string kept = uid("Dev");
+            foreach (string n in gone.Concat(new[] { kept }))
+                newDevice(n, 0, 0);
+            using (Form host = new Form())
+            {
+                DevicesView v = show(host, new DevicesView());
+                DataGridView g = get<DataGridView>(v, "deviceGrid");
+                g.ClearSelection();
+                foreach (DataGridViewRow r in g.Rows.Cast<DataGridViewRow>().Where(r => gone.Contains((string)r.Cells["col_Name"].Value)))
+                    r.Selected = true;
+                Assert.Equal(new[] { res("dlg_ConfirmDeleteSelectedDevices") }, Ui.answering(true, () => call(v, "deleteBttn_Click")));
+                host.Refresh();
+                Assert.All(gone, n => Assert.Null(saved(n)));
+                Assert.Contains(kept, names(v, "deviceGrid"));
+                Assert.Empty(names(v, "deviceGrid").Intersect(gone));
+            }
+        }
+
+        [Fact]
         public void filterNarrowsTheListStatusShowsAndAMissingBrowserIsReported()
         {
             string n = uid("Dev");

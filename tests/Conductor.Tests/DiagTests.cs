@@ -40,6 +40,14 @@ namespace Conductor.Tests
                 get<ToolStripButton>(v, "refreshBttn").PerformClick();
                 wait(v);
                 Assert.Single(grid(v).Rows.Cast<DataGridViewRow>());
+
+                // A larger limit is capped once; at the cap the next Refresh says nothing.
+                get<ToolStripTextBox>(v, "limitEdit").Text = "100001";
+                Assert.Equal(new[] { "At most 100000 log entries can be shown." }, Ui.answering(true, get<ToolStripButton>(v, "refreshBttn").PerformClick));
+                wait(v);
+                Assert.Equal("100000", get<ToolStripTextBox>(v, "limitEdit").Text);
+                Assert.Empty(Ui.answering(true, get<ToolStripButton>(v, "refreshBttn").PerformClick));
+                wait(v);
             }
         }
 

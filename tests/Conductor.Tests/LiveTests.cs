@@ -80,6 +80,22 @@ namespace Conductor.Tests
         }
 
         [Fact]
+        public void declinedControlConfirmationLeavesTheToggleUpAndTheNextPressAsksAgain()
+        {
+            long id = addButton("LT Pump", ButtonKind.Control, true);
+            using (Form host = show(new BellsView(ButtonKind.Control)))
+            {
+                CheckBox pump = buttons<CheckBox>(host, "LT Pump");
+                Assert.Single(Ui.answering(false, () => click(pump)));
+                Assert.False(pump.Checked);
+                Assert.DoesNotContain(status().actions, a => a.name == id.ToString());
+                Assert.Single(Ui.answering(true, () => click(pump)));
+                Assert.True(pump.Checked);
+            }
+            Assert.Contains(status().actions, a => a.name == id.ToString());
+        }
+
+        [Fact]
         public void paButtonPlaysToTheZonesChosenInTheSelector()
         {
             long id = addButton("LT Notice", ButtonKind.PA, false, false);

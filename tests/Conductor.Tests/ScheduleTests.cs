@@ -43,6 +43,23 @@ namespace Conductor.Tests
         }
 
         [Fact]
+        public void calendarInALargeWindowShowsItsSixWeeksWithoutScrollbars()
+        {
+            using (Form host = new Form { ClientSize = new Size(1280, 1000) })
+            {
+                ScheduleView sv = show(host, new ScheduleView());
+                sv.showMonthView();
+                DataGridView grid = get<DataGridView>(get<MonthView>(sv, "monthView"), "monthGrid");
+                // Painted once: a scrollbar shown here would take turns with the other one at every repaint.
+                using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+                    grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+                Func<string, bool> shown = bar => ((ScrollBar)typeof(DataGridView).GetProperty(bar, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Visible;
+                Assert.False(shown("VerticalScrollBar") || shown("HorizontalScrollBar"));
+                Assert.Equal(6, grid.DisplayedRowCount(false));
+            }
+        }
+
+        [Fact]
         public void templatesAreAddedEditedDuplicatedWithTheirEventsAndNotDeletedWhileInUse()
         {
             string n = uid("Tpl");
