@@ -1429,8 +1429,9 @@ namespace Conductor
                   showMessageNotification(MessageType.LicenseWarning);
             }
 
-            // reinstate UI if it was blocked previously
-            if (!leftPanel.Enabled)
+            // reinstate UI if it was blocked previously; a status that was already on its way at
+            // logout (currentServer cleared) leaves the window locked for the next login
+            if (!leftPanel.Enabled && AppOptions.currentServer != null)
             {
                enableUserInput(true);
                hideMessageNotification();

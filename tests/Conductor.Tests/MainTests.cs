@@ -81,11 +81,23 @@ namespace Conductor.Tests
             MainForm f = login("admin", "admin");
             try
             {
-                answering(x => { if (x is ConnectionEditorForm) { fill((ConnectionEditorForm)x, name, "op"); click(x, "okBttn"); } }, () =>
+                bool locked = false;
+                answering(x =>
+                {
+                    if (x is ConnectionEditorForm)
+                    {
+                        // a server status that arrives while nobody is logged in
+                        call(f, "OnStatusChange", new StatusCommand().status);
+                        locked = !get<Panel>(f, "leftPanel").Enabled;
+                        fill((ConnectionEditorForm)x, name, "op");
+                        click(x, "okBttn");
+                    }
+                }, () =>
                 {
                     call(f, "logoutItem_Click", null, EventArgs.Empty);
-                    pump(() => get<ToolStripStatusLabel>(f, "statusLabel").Text == "User: " + name);
+                    pump(() => f.Enabled && get<ToolStripStatusLabel>(f, "statusLabel").Text == "User: " + name);
                 });
+                Assert.True(locked);
                 Assert.Equal("User: " + name, get<ToolStripStatusLabel>(f, "statusLabel").Text);
                 Assert.True(get<CGradientBttn>(f, "bellsBttn").Visible && get<CGradientBttn>(f, "activityBttn").Visible);
                 Assert.False(get<CGradientBttn>(f, "devicesBttn").Visible || get<CGradientBttn>(f, "systemOptionsBttn").Visible
