@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ServerInterface;
 using Solmevo.Utility;
 using Xunit;
+using static Conductor.Tests.Ui;
 
 namespace Conductor.Tests
 {
@@ -288,17 +289,6 @@ namespace Conductor.Tests
         }
 
         static void click(Control c) { call(c, "OnClick", EventArgs.Empty); }
-
-        static T get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null)
-                    return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
 
         static object call(object o, string name, params object[] args)
         {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using ServerInterface;
 using Solmevo.Utility;
 using Xunit;
+using static Conductor.Tests.Ui;
 
 namespace Conductor.Tests
 {
@@ -264,38 +265,6 @@ namespace Conductor.Tests
             Assert.Equal(new[] { n + ":0:" + zone + ":100,20,30x40", n + "b:1:" + dev + ":100,20,30x40", "00" }, states);
         }
 
-        // Runs action while a timer hands each dialog it opens, other than a message box, once to
-        // answer (queued on the message loop, so nested dialogs are answered too); message boxes are
-        // answered Yes or No and their texts returned.
-        static List<string> driving(bool yes, Action<Form> answer, Action action)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 30 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is MessageDetailForm)).ToList())
-                    if (seen.Add(f))
-                        f.BeginInvoke(answer, f);
-            };
-            timer.Start();
-            try
-            {
-                return Ui.answering(yes, action);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        // Presses OK; a dialog that refuses stays open and is then cancelled.
-        static void ok(Form f)
-        {
-            get<Button>(f, "okBttn").PerformClick();
-            if (f.DialogResult == DialogResult.None)
-                f.DialogResult = DialogResult.Cancel;
-        }
-
         // Types a path into the file dialog's name box and presses Open.
         static void open(Form dialog, string path)
         {
@@ -435,11 +404,6 @@ namespace Conductor.Tests
             g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["col_Name"].Value == name).Selected = true;
         }
 
-        static string uid(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         static readonly ResourceManager resources = new ResourceManager("Conductor.Properties.Resources", typeof(DB).Assembly);
 
         static string res(string name)
@@ -447,15 +411,5 @@ namespace Conductor.Tests
             return resources.GetString(name);
         }
 
-        static T get<T>(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fi != null)
-                    return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, field);
-        }
     }
 }

@@ -8,6 +8,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Solmevo.Utility;
 using Xunit;
+using static Conductor.Tests.Ui;
 
 namespace Conductor.Tests
 {
@@ -245,42 +246,6 @@ namespace Conductor.Tests
             return view;
         }
 
-        // Runs action while a timer hands each dialog it opens, other than a message box, once to
-        // answer; message boxes are answered Yes and their texts returned.
-        static List<string> driving(Action<Form> answer, Action action)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 30 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is MessageDetailForm)).ToList())
-                    if (seen.Add(f))
-                        f.BeginInvoke(answer, f);
-            };
-            timer.Start();
-            try
-            {
-                return Ui.answering(true, action);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        // Presses OK; a dialog that refuses stays open and is then cancelled.
-        static void ok(Form f)
-        {
-            get<Button>(f, "okBttn").PerformClick();
-            if (f.DialogResult == DialogResult.None)
-                f.DialogResult = DialogResult.Cancel;
-        }
-
-        static string uid(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         static long newTemplate(string name)
         {
             Assert.True(DB.addScheduleTemplate(name, Color.Green));
@@ -333,17 +298,6 @@ namespace Conductor.Tests
         static string res(string name)
         {
             return resources.GetString(name);
-        }
-
-        static T get<T>(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fi != null)
-                    return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, field);
         }
 
         static void call(Control v, string handler, object sender = null, EventArgs e = null)

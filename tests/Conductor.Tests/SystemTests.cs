@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ServerInterface;
 using Solmevo.Utility;
 using Xunit;
+using static Conductor.Tests.Ui;
 
 namespace Conductor.Tests
 {
@@ -331,40 +332,6 @@ namespace Conductor.Tests
             }
         }
 
-        // Runs action while a timer hands each dialog it opens, other than a message box, once to
-        // answer (queued on the message loop, so nested dialogs are answered too); message boxes are
-        // answered Yes and their texts returned. A dialog whose answer throws is closed and the
-        // exception rethrown.
-        static List<string> driving(Action<Form> answer, Action action)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Exception failed = null;
-            Timer timer = new Timer { Interval = 30 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is MessageDetailForm)).ToList())
-                    if (seen.Add(f))
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            try { answer(f); }
-                            catch (Exception ex) { failed = failed ?? ex; f.Close(); }
-                        }));
-            };
-            timer.Start();
-            List<string> shown;
-            try
-            {
-                shown = Ui.answering(true, action);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failed != null)
-                throw new InvalidOperationException("A dialog's answer failed", failed);
-            return shown;
-        }
-
         // Presses OK; a dialog that refuses stays open and is then cancelled.
         static void ok(Form f)
         {
@@ -435,11 +402,6 @@ namespace Conductor.Tests
         {
             foreach (ListViewItem item in buttonRows(f))
                 item.Selected = item.SubItems[1].Text == caption;
-        }
-
-        static string uid(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
         static long newSequence(string name)
