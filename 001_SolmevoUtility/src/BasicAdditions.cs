@@ -124,7 +124,11 @@ namespace Solmevo.Utility {
                     escaped += "\\t";
                 } else if ((ch < ' ') || (ch > '~')) {
                     n = (int)ch;
-                    escaped += "\\x" + string.Format("{0:X2}", Convert.ToUInt32(n.ToString()));
+                    if (n > 255) {
+                        escaped += "\\u" + string.Format("{0:X4}", n);
+                    } else {
+                        escaped += "\\x" + string.Format("{0:X2}", Convert.ToUInt32(n.ToString()));
+                    }
                 } else {
                     escaped += ch.ToString();
                 }
@@ -170,6 +174,16 @@ namespace Solmevo.Utility {
                         // Skips the two hex digits here; the i++ below then skips the "x", so
                         // "\x41" consumes four characters and yields 'A'.
                         i = i + 2;
+                    } else if ((ch2 == 'u') && (i < len - 5)) {
+                        string code = "";
+                        try {
+                            code = s.Substring(i + 2, 4);
+                            ascii = Convert.ToInt32(code, 16);
+                            str += ((char)ascii).ToString();
+                        } catch {
+                            throw new InvalidEscapeException(@"\u" + code);
+                        }
+                        i = i + 4;
                     } else {
                         throw new InvalidEscapeException(@"\" + ch2);
                     }
