@@ -293,30 +293,35 @@ namespace Solmevo.Utility
         /// </summary>
         private void updateBrushesAndLayout()
         {
+            // A gradient brush cannot be built from an empty rectangle, so each side is at least 1.
+            Rectangle brushRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y,
+                                                Math.Max(1, ClientRectangle.Width),
+                                                Math.Max(1, ClientRectangle.Height));
+
             if (normalGradientBrush != null)
             {
                 normalGradientBrush.Dispose();
             }
             // An angle of 90 runs the gradient top to bottom, with the start colour at the top.
-            normalGradientBrush = new LinearGradientBrush(ClientRectangle, normalStartColour, normalEndColour, 90f);
+            normalGradientBrush = new LinearGradientBrush(brushRect, normalStartColour, normalEndColour, 90f);
 
             if (selectedGradientBrush != null)
             {
                 selectedGradientBrush.Dispose();
             }
-            selectedGradientBrush = new LinearGradientBrush(ClientRectangle, selectedStartColour, selectedEndColour, 90f);
+            selectedGradientBrush = new LinearGradientBrush(brushRect, selectedStartColour, selectedEndColour, 90f);
 
             if (highlightGradientBrush != null)
             {
                 highlightGradientBrush.Dispose();
             }
-            highlightGradientBrush = new LinearGradientBrush(ClientRectangle, highlightStartColour, highlightEndColour, 90f);
+            highlightGradientBrush = new LinearGradientBrush(brushRect, highlightStartColour, highlightEndColour, 90f);
 
             if (disabledGradientBrush != null)
             {
                 disabledGradientBrush.Dispose();
             }
-            disabledGradientBrush = new LinearGradientBrush(ClientRectangle, SystemColors.ControlLight, SystemColors.Control, 90f);
+            disabledGradientBrush = new LinearGradientBrush(brushRect, SystemColors.ControlLight, SystemColors.Control, 90f);
 
             if (selectedTextBrush != null)
             {
