@@ -142,7 +142,7 @@ namespace Solmevo.Utility
                 backBrush.Dispose();
             }
 
-            if(rect.Width > 0)
+            if(rect.Width > 0 && rect.Height > 0)
             {
                 backBrush = new LinearGradientBrush(rect, backColourLight, BackColor, 90f);
             }            
