@@ -256,7 +256,7 @@ namespace Solmevo.Utility
 
             // The caption gradient stops 50 pixels short of the right edge, so the area beyond is
             // left in the plain EndColour fill.
-            r.Width -= 50;
+            r.Width = Math.Max(1, r.Width - 50);
 
             Color s1;
             if (this.highlight)
