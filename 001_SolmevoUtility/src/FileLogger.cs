@@ -53,8 +53,20 @@ namespace Solmevo.Utility
 
         public void Dispose()
         {
-            if (logFile != null)
-                logFile = null;
+            lock (threadLock)
+            {
+                if (logFile != null)
+                {
+                    try
+                    {
+                        logFile.Close();
+                    }
+                    catch
+                    {
+                    }
+                    logFile = null;
+                }
+            }
         }
 
         ~FileLogger()
