@@ -19,7 +19,10 @@ namespace Solmevo.Utility {
 
             try {
                 MemoryStream ms = new MemoryStream(byteArrayIn);
-                Image returnImage = Image.FromStream(ms);
+                Image returnImage;
+                using (Image loaded = Image.FromStream(ms)) {
+                    returnImage = new Bitmap(loaded);
+                }
                 ms.Close();
                 
                 return returnImage;
