@@ -33,6 +33,9 @@ namespace Conductor
                     // Items are appended and existing entries are kept.
                     attrListBox.Items.Add(attr.Clone());
                 }
+                // Disable the menu items of attributes that are now in the list.
+                foreach(ToolStripItem item in addAttrBttn.DropDown.Items)
+                    item.Enabled = !attrAlreadyInList((long)item.Tag);
             }
         }
 
