@@ -141,8 +141,14 @@ namespace Conductor {
       locationEdit.Text = dev.location;
       notesEdit.Text = dev.description;
       fillIPAddressCombo(dev.ipaddress);
-      gpoNumberCombo.SelectedIndex = dev.itccontrolgpo - 1;
-      gpoPortEdit.Value = dev.itccontrolport;
+      try {
+        gpoNumberCombo.SelectedIndex = dev.itccontrolgpo - 1;
+        gpoPortEdit.Value = dev.itccontrolport;
+      }
+      catch {
+        gpoNumberCombo.SelectedIndex = 0;
+        gpoPortEdit.Value = 7262;
+      }
       loadDeviceZones(dev);
       loadDeviceAttributes(dev);
       return ShowDialog(parent);
