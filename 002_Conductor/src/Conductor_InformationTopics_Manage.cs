@@ -113,9 +113,9 @@ namespace Conductor
                     foreach(infotopic currTopic in context.infotopics.OrderBy( z => z.ordering ))
                     {
                         int idx = topicListBox.Items.Add( new TopicInfo( currTopic.id, currTopic.name, currTopic.topictext, currTopic.ordering ) );
-                        // Rows arrive sorted by ordering, so this ends as the last row's ordering;
+                        // Rows arrive sorted by ordering, so this ends one past the last row's ordering;
                         // with no rows it keeps its previous value.
-                        nextOrder = currTopic.ordering;
+                        nextOrder = currTopic.ordering + 1;
                         
                         // Re-select the selected item - must re-select it every time the list is loaded
                         if(currTopic.id == selectedID)
