@@ -90,8 +90,10 @@ namespace Conductor
                 SubnetScanCommand.DeviceList discovered = scan.scan();
                 processReceivedDevices(discovered);
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.logType(Logger.DebugType.Applicaiton, "Discovery failed: " + ex.Message);
+                e.Cancel = true;
             }
         }
 
