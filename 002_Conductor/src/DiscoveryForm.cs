@@ -72,7 +72,7 @@ namespace Conductor
 		{
 			// The checkbox column is read-only, so the toggle is done here on the bound device. It
 			// applies only when the tag is -1.
-			if( e.ColumnIndex == col_Selected.Index)
+			if( e.ColumnIndex == col_Selected.Index && e.RowIndex >= 0)
 			{
 				Device dev = deviceData[e.RowIndex];
 				if( dev.tag == -1 )
