@@ -567,8 +567,9 @@ namespace Conductor
                             addNewPlayActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -636,8 +637,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -679,8 +681,9 @@ namespace Conductor
                             addIntercomFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -736,8 +739,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -779,8 +783,9 @@ namespace Conductor
                             addPAActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -833,8 +838,9 @@ namespace Conductor
                             loadList();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -876,8 +882,9 @@ namespace Conductor
                             addCommandActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -986,8 +993,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1029,8 +1037,9 @@ namespace Conductor
                             addPauseActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1084,8 +1093,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1127,8 +1137,9 @@ namespace Conductor
                             addNewEmailActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1186,8 +1197,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1229,8 +1241,9 @@ namespace Conductor
                             addSysCmdActionFromForm(frm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeAdded, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
@@ -1299,8 +1312,9 @@ namespace Conductor
                             selectGridItem(id2);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageDetailForm.ShowError(Properties.Resources.err_ActionCouldNotBeUpdated, ex.Message, new ErrorInfo(ex));
                     }
                 }
             }
