@@ -191,6 +191,7 @@ namespace Conductor {
             }
             this.buttonImageList = buttonImageList;
             fillIconCombo(buttonImageList);
+            iconCombo.SelectedIndex = 0;
             emailListCombo.SelectedIndex = 0;
             triggerCombo.SelectedIndex = 0;
             return this.ShowDialog(parent);
