@@ -287,6 +287,9 @@ namespace Conductor
 		{
 			Font fontToApply = topicEdit.SelectionFont;
 
+			if ( fontToApply == null )
+				return;
+
 			if ( fontToApply.Bold )
 				fontToApply = new Font( fontToApply, fontToApply.Style & ~FontStyle.Bold );
 			else
@@ -300,6 +303,9 @@ namespace Conductor
 		{
 			Font fontToApply = topicEdit.SelectionFont;
 
+			if ( fontToApply == null )
+				return;
+
 			if ( fontToApply.Italic )
 				fontToApply = new Font( fontToApply, fontToApply.Style & ~FontStyle.Italic );
 			else
@@ -312,6 +318,9 @@ namespace Conductor
 		private void toggleSelectedTextUnderlined()
 		{
 			Font fontToApply = topicEdit.SelectionFont;
+
+			if ( fontToApply == null )
+				return;
 
 			if ( fontToApply.Underline )
 				fontToApply = new Font( fontToApply, fontToApply.Style & ~FontStyle.Underline );
