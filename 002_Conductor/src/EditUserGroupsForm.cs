@@ -265,7 +265,7 @@ namespace Conductor
 
 		private void deleteSelectedUserGroup ()
 		{
-			if (grid.SelectedRows.Count != 1) {
+			if (grid.SelectedRows.Count != 1 || adminGroupSelected ()) {
 				return;
 			}
 
