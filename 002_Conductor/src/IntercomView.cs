@@ -588,6 +588,7 @@ namespace Conductor
 				List<GridData> list = new List<GridData>();
                 foreach (device z in agivenq)
 				{
+					if (AppOptions.intercomDevices.Contains(z.id)) continue;
 					GridData item = makeGridDataItem(z);
 					list.Add(item);
 				}
