@@ -60,7 +60,7 @@ namespace Conductor
 
             try
             {
-                using (System.IO.FileStream fileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+                using (System.IO.FileStream fileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     byte[] bytes = new byte[8];
                     // Check the 4 bytes: 'R', 'I', 'F', 'F'
