@@ -263,7 +263,7 @@ namespace Conductor
                     Refresh();
                     try
                     {
-                        if (DB.addMap(mapName, mapImage, highestOrder++, out mapId))
+                        if (DB.addMap(mapName, mapImage, ++highestOrder, out mapId))
                         {
                             loadList();
                             selectGridItem(mapId);
