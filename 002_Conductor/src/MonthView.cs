@@ -806,11 +806,11 @@ namespace Conductor
 
 		private void monthGrid_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Left && e.Alt)
+			if (e.KeyCode == Keys.Left && e.Alt && !e.Shift)
 			{
 				stepBackBttn.PerformClick();
 			}
-			else if(e.KeyCode == Keys.Right && e.Alt)
+			else if(e.KeyCode == Keys.Right && e.Alt && !e.Shift)
 			{
 				stepForwardBttn.PerformClick();
 			}
@@ -1046,7 +1046,7 @@ namespace Conductor
 
 		private void deleteTemplateFromSelected()
 		{
-			if (templatesListBox.SelectedItems.Count < 1)
+			if (monthGrid.SelectedCells.Count < 1)
 			{
 				return;
 			}
