@@ -753,7 +753,7 @@ namespace Conductor
         }
         else if (callType != CallType.CallMap)
         {
-            dtype = APIMessage.DestinationType.zone;
+            dtype = APIMessage.DestinationType.allzones;
         }
 
             Priority.Level priority = Priority.Level.PA;
