@@ -983,6 +983,10 @@ namespace Conductor
         {
             foreach (object obj in templatesListBox.Items)
             {
+                foreach (TemplateData.Event evt in (obj as TemplateData).events)
+                {
+                    evt.Dispose();
+                }
                 (obj as TemplateData).events.Clear();
             }
         }
@@ -1332,7 +1336,7 @@ namespace Conductor
         {
             foreach (Control c in templateView.Controls)
             {
-                if (c is CEventPanel && (c as CEventPanel).Selected)
+                if (c is CEventPanel && c.Visible && (c as CEventPanel).Selected)
                 {
                     return getEventFromPanel(c as CEventPanel);
                 }
