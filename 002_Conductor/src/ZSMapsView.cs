@@ -534,11 +534,12 @@ namespace Conductor
 
             // Each step is x1.5 of the current displayed size. For example, a 400-pixel-wide
             // picture of a 1000-pixel image gives 600 and zoomFactor 0.6.
-            zoomFactor = (double)w / imgWidth;
-
             // Sizes of 15000 pixels or more are not applied, which caps the picture's growth.
             if (w < 15000 && h < 15000)
+            {
+                zoomFactor = (double)w / imgWidth;
                 picture.ClientSize = new Size((int)(w), (int)(h));
+            }
 
             scrollPanel.AutoScrollPosition = new Point(-oldPosition.X, -oldPosition.Y);
 
