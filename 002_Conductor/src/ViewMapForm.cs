@@ -810,10 +810,9 @@ namespace Conductor {
             var newHeight = prevPicSize.Height * 1.5;
             // Each step multiplies the size by 1.5, so 500x250 becomes 750x375, and zoomFactor
             // becomes 750 divided by the image width.
-            zoomFactor = (double)newWidth / imgWidth;
-
             // The picture is only resized when both new sides stay under 15000 pixels.
             if(newWidth < 15000 && newHeight < 15000) {
+                zoomFactor = (double)newWidth / imgWidth;
                 picture.ClientSize = new Size((int)newWidth, (int)newHeight);
             }
 
