@@ -120,7 +120,7 @@ namespace Conductor.Tests
                 withDialog<IntercomProgressForm>(f =>
                 {
                     session = f.sessionId;
-                    Assert.Contains(status().sessions, s => s.id == session && s.kind == "pa" && s.sourceDevice == mic.ToString());
+                    Assert.Contains(status().sessions, s => s.id == session && s.kind == "pa" && s.sourceDevice == mic.ToString() && s.destAll);
                     Button talk = get<Button>(f, "clickTalkBttn");
                     talk.PerformClick();
                     Assert.True(MicInputDLL.micInput_IsActive(get<int>(f, "micHandle")));

@@ -151,6 +151,8 @@ namespace Conductor.Tests
                 call(mv, "assignBttn_Click");
                 DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 Assert.Equal(new[] { first, first.AddDays(1) }, days(a));
+                // Deleting needs only the days, not a template.
+                get<ListBox>(mv, "templatesListBox").ClearSelected();
                 call(mv, "deleteBttn_Click");
                 Assert.Empty(days(a));
 

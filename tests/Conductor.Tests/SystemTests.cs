@@ -275,6 +275,7 @@ namespace Conductor.Tests
                 form.Show();
                 selectGrid(form, "grid", "Administrators");
                 Assert.False(get<ToolStripButton>(form, "deleteBttn").Enabled);
+                Assert.Empty(Ui.answering(false, () => call(form, "grid_DeleteKeyDown")));
                 bool locked = false;
                 driving(f =>
                 {
