@@ -13,7 +13,7 @@ using static Conductor.Tests.Ui;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// DEVICES and ZONES (J21-J27): DevicesView and ZonesView as MainForm shows them, and the dialogs
+    /// DEVICES and ZONES: DevicesView and ZonesView as MainForm shows them, and the dialogs
     /// they open, answered as a user would; results are read back from the database.
     /// </summary>
     [Collection("db")]

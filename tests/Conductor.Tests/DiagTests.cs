@@ -11,7 +11,7 @@ using Xunit;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// DIAGNOSTICS (J44, J45): DiagView as MainForm shows it, filled with lines written by Logger.logToDB.
+    /// DIAGNOSTICS: DiagView as MainForm shows it, filled with lines written by Logger.logToDB.
     /// </summary>
     [Collection("db")]
     public class DiagTests

@@ -14,7 +14,7 @@ using Xunit;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// The main window (J2–J12) and the text notes editor (J43): MainForm started as Program.Main starts
+    /// The main window and the text notes editor: MainForm started as Program.Main starts
     /// it, its connection and password dialogs answered as a user would, and the pieces it joins.
     /// </summary>
     [Collection("db")]

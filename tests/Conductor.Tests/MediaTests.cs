@@ -14,7 +14,7 @@ using static Conductor.Tests.Ui;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// Audio sequences and files, maps and hotspots (J38-J42): the dialogs as the program opens them,
+    /// Audio sequences and files, maps and hotspots: the dialogs as the program opens them,
     /// answered as a user would; results are read back from the database and the stand-in server.
     /// </summary>
     [Collection("db")]

@@ -13,7 +13,7 @@ using static Conductor.Tests.Ui;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// SCHEDULES and CALENDAR (J28-J31): ScheduleView as MainForm shows it, with its TemplatesView and
+    /// SCHEDULES and CALENDAR: ScheduleView as MainForm shows it, with its TemplatesView and
     /// MonthView, and the dialogs they open, answered as a user would; results are read back from the database.
     /// </summary>
     public class ScheduleTests

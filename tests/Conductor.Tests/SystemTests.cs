@@ -12,7 +12,7 @@ using static Conductor.Tests.Ui;
 namespace Conductor.Tests
 {
     /// <summary>
-    /// SYSTEM OPTIONS (J32-J37): SystemOptionsView as MainForm shows it and the editors it opens
+    /// SYSTEM OPTIONS: SystemOptionsView as MainForm shows it and the editors it opens
     /// (email lists, buttons, trigger scripts, actions, users and groups), answered as a user would;
     /// results are read back from the database.
     /// </summary>
