@@ -583,10 +583,10 @@ namespace Conductor
 			
 				// predicate is a Func, not an Expression, so this Where runs in memory over the
 				// fetched intercom devices rather than in SQL.
-				var agivenq = q.Where(predicate);
+				var matching = q.Where(predicate);
 
 				List<GridData> list = new List<GridData>();
-                foreach (device z in agivenq)
+                foreach (device z in matching)
 				{
 					if (AppOptions.intercomDevices.Contains(z.id)) continue;
 					GridData item = makeGridDataItem(z);
