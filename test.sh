@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the solution and runs the tests. The tests use a PostgreSQL cluster of their own on port 5433,
-# where they recreate the database "conductor" from 002_Conductor/db/ (the program's database name is fixed).
+# where they recreate the database "conductor" from Conductor/db/ (the program's database name is fixed).
 source "$(dirname "$0")/prepare.sh"
 pg_lsclusters -h | awk '{print $2}' | grep -qx conductortest ||
     pg_createcluster -q -p 5433 "$(pg_lsclusters -h | awk 'NR==1 {print $1}')" conductortest >/dev/null

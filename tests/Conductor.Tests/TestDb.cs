@@ -11,7 +11,7 @@ namespace Conductor.Tests
     /// <summary>
     /// Points the program's own settings (AppOptions.currentServer, read by DB.connectionString) at the
     /// tests' PostgreSQL cluster (port CONDUCTOR_TEST_PORT, default 5433; test.sh starts it) and
-    /// recreates the database "conductor" there from 002_Conductor/db/schema.sql once per run.
+    /// recreates the database "conductor" there from Conductor/db/schema.sql once per run.
     /// </summary>
     static class TestDb
     {
