@@ -96,7 +96,8 @@ namespace Conductor.Tests
         public void eventsNeedASequenceWithZonesOrATriggerAndAreDuplicatedWithRepeatsEditedMovedAndDeleted()
         {
             string n = uid("Evt");
-            long t = newTemplate(n), seq = newSequence(n), zone = newZone(n);
+            long t = newTemplate(n), other = newTemplate(n + "o"), seq = newSequence(n), zone = newZone(n), id;
+            Assert.True(DB.addScheduleTemplateEvent(other, TimeSpan.FromHours(8), seq, -1, n, Color.Green, new ZoneInfoList { DB.getZone(zone) }, out id));
             using (Form host = new Form())
             {
                 TemplatesView tv = templates(host, t);
@@ -130,6 +131,12 @@ namespace Conductor.Tests
                 call(tv, "event_Click", panel(tv, 630));
                 Assert.Equal(new[] { res("dlg_ConfirmDeleteScheduledEvent") }, Ui.answering(true, () => call(tv, "deleteEventBttn_Click")));
                 Assert.Equal(new[] { 540 + row, 540 + row, 555 + row }, events(t));
+
+                // After a switch to another template, edit works on its event, not on the hidden one still selected.
+                call(tv, "event_Click", panel(tv, 555));
+                tv.selectedTemplateId = other;
+                driving(f => { get<TextBox>(f, "nameEdit").Text = n + "o"; ok(f); }, () => call(tv, "editEventBttn_Click"));
+                Assert.Equal("480|" + n + "o|" + seq + "||" + zone, events(other).Single());
             }
         }
 
