@@ -122,14 +122,7 @@ namespace Conductor {
       locationEdit.Text = dev.location;
       notesEdit.Text = dev.description;
       fillIPAddressCombo(dev.ipaddress);
-      try {
-        gpoNumberCombo.SelectedIndex = dev.itccontrolgpo - 1;
-        gpoPortEdit.Value = dev.itccontrolport;
-      }
-      catch {
-        gpoNumberCombo.SelectedIndex = 0;
-        gpoPortEdit.Value = 7262;
-      }
+      loadDeviceControl(dev);
       loadDeviceZones(dev);
       loadDeviceAttributes(dev);
       return ShowDialog(parent);
@@ -141,14 +134,7 @@ namespace Conductor {
       locationEdit.Text = dev.location;
       notesEdit.Text = dev.description;
       fillIPAddressCombo(dev.ipaddress);
-      try {
-        gpoNumberCombo.SelectedIndex = dev.itccontrolgpo - 1;
-        gpoPortEdit.Value = dev.itccontrolport;
-      }
-      catch {
-        gpoNumberCombo.SelectedIndex = 0;
-        gpoPortEdit.Value = 7262;
-      }
+      loadDeviceControl(dev);
       loadDeviceZones(dev);
       loadDeviceAttributes(dev);
       return ShowDialog(parent);
@@ -193,6 +179,17 @@ namespace Conductor {
     #endregion
 
     #region Private methods
+
+    private void loadDeviceControl(device dev) {
+      try {
+        gpoNumberCombo.SelectedIndex = dev.itccontrolgpo - 1;
+        gpoPortEdit.Value = dev.itccontrolport;
+      }
+      catch {
+        gpoNumberCombo.SelectedIndex = 0;
+        gpoPortEdit.Value = 7262;
+      }
+    }
 
     private void loadDeviceZones(device dev) {
       ZoneInfoList lst = new ZoneInfoList();
