@@ -55,17 +55,7 @@ namespace Solmevo.Utility
         {
             lock (threadLock)
             {
-                if (logFile != null)
-                {
-                    try
-                    {
-                        logFile.Close();
-                    }
-                    catch
-                    {
-                    }
-                    logFile = null;
-                }
+                closeLogFile();
             }
         }
 
@@ -169,17 +159,7 @@ namespace Solmevo.Utility
             {
                 // we have a new day, so close the old file and open a new file
                 lastDate = dt.Date;
-                if (logFile != null)
-                {
-                    try
-                    {
-                        logFile.Close();
-                    }
-                    catch
-                    {
-                    }
-                    logFile = null;
-                }
+                closeLogFile();
             }
             else
             {
@@ -204,6 +184,21 @@ namespace Solmevo.Utility
                 return false;
             }
             return true;
+        }
+
+        private void closeLogFile()
+        {
+            if (logFile != null)
+            {
+                try
+                {
+                    logFile.Close();
+                }
+                catch
+                {
+                }
+                logFile = null;
+            }
         }
 
         private void writeLogHeader()
