@@ -162,28 +162,20 @@ namespace Solmevo.Utility {
                         str += "\r";
                     } else if (ch2 == 't') {
                         str += "\t";
-                    } else if ((ch2 == 'x') && (i < len - 3)) {
+                    } else if (((ch2 == 'x') && (i < len - 3)) || ((ch2 == 'u') && (i < len - 5))) {
+                        // \x takes two hex digits and \u four.
+                        int digits = (ch2 == 'x') ? 2 : 4;
                         string code = "";
                         try {
-                            code = s.Substring(i + 2, 2);
+                            code = s.Substring(i + 2, digits);
                             ascii = Convert.ToInt32(code, 16);
                             str += ((char)ascii).ToString();
                         } catch {
-                            throw new InvalidEscapeException(@"\x" + code);
+                            throw new InvalidEscapeException(@"\" + ch2 + code);
                         }
-                        // Skips the two hex digits here; the i++ below then skips the "x", so
+                        // Skips the hex digits here; the i++ below then skips the "x" or "u", so
                         // "\x41" consumes four characters and yields 'A'.
-                        i = i + 2;
-                    } else if ((ch2 == 'u') && (i < len - 5)) {
-                        string code = "";
-                        try {
-                            code = s.Substring(i + 2, 4);
-                            ascii = Convert.ToInt32(code, 16);
-                            str += ((char)ascii).ToString();
-                        } catch {
-                            throw new InvalidEscapeException(@"\u" + code);
-                        }
-                        i = i + 4;
+                        i = i + digits;
                     } else {
                         throw new InvalidEscapeException(@"\" + ch2);
                     }
