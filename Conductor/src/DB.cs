@@ -993,7 +993,7 @@ namespace Conductor
 
                 var qf = from f in db.favourites
                          where f.itemkind.Equals((int)DestinationType.zone)
-                             && (from favs in db.favlinks select favs.itemid).Contains(zoneId)
+                             && (from favs in db.favlinks where favs.favouriteid == f.id select favs.itemid).Contains(zoneId)
                          select f;
                 if (qf.Count() > 0)
                 {
@@ -1251,7 +1251,7 @@ namespace Conductor
 
                 var qf = from f in db.favourites
                          where f.itemkind.Equals((int)DestinationType.device)
-                             && (from favs in db.favlinks select favs.itemid).Contains(deviceId)
+                             && (from favs in db.favlinks where favs.favouriteid == f.id select favs.itemid).Contains(deviceId)
                          select f;
                 if (qf.Count() > 0)
                 {
@@ -1353,7 +1353,7 @@ namespace Conductor
 
                 var qf = from f in db.favourites
                          where f.itemkind.Equals((int)DestinationType.zoneGroup)
-                             && (from favs in db.favlinks select favs.itemid).Contains(zgroup.id)
+                             && (from favs in db.favlinks where favs.favouriteid == f.id select favs.itemid).Contains(zgroup.id)
                          select f;
                 if (qf.Count() > 0)
                 {
@@ -1522,7 +1522,7 @@ namespace Conductor
 
                 var qf = from f in db.favourites
                          where f.itemkind.Equals((int)DestinationType.attribute)
-                             && (from favs in db.favlinks select favs.itemid).Contains(attribute.id)
+                             && (from favs in db.favlinks where favs.favouriteid == f.id select favs.itemid).Contains(attribute.id)
                          select f;
                 if (qf.Count() > 0)
                 {

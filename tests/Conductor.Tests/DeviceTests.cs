@@ -302,6 +302,12 @@ namespace Conductor.Tests
                 Assert.Equal(new[] { res("err_ZoneInUse") }, Ui.answering(true, () => call(v, "deleteBttn_Click")));
                 Assert.True(DB.zoneExists(n));
                 Assert.True(DB.deleteDevice(dev));
+                // Favourites count only by their own links: a zone favourite of another zone and a
+                // device favourite whose device id equals this zone's id leave the zone free.
+                long other;
+                Assert.True(DB.addZone(n + " other", out other));
+                Assert.True(DB.addZoneSelectorFavourite(n + " zones", new SelectionList { { APIMessage.DestinationType.zone, other } }));
+                Assert.True(DB.addZoneSelectorFavourite(n + " devices", new SelectionList { { APIMessage.DestinationType.device, zone } }));
                 Ui.answering(true, () => call(v, "deleteBttn_Click"));
                 Assert.False(DB.zoneExists(n));
                 Assert.DoesNotContain(n, names(v, "zoneGrid"));
