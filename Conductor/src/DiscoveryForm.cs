@@ -50,6 +50,7 @@ namespace Conductor
 		{
 			ToolStripButton addBttn = new ToolStripButton(commandName);
 			addBttn.Click += command;
+			devicesToolbar.Items.Add(addBttn);
 		}
 		#endregion
 		#region control events

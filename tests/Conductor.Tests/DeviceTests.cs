@@ -200,7 +200,7 @@ namespace Conductor.Tests
             {
                 DevicesView v = show(host, new DevicesView());
                 string found = null;
-                bool canCreate = true;
+                bool canCreate = true, ran = false;
                 driving(f =>
                 {
                     get<Button>(f, "scanBttn").PerformClick();
@@ -208,10 +208,14 @@ namespace Conductor.Tests
                         Application.DoEvents();
                     found = get<Label>(f, "countLabel").Text;
                     canCreate = get<Button>(f, "createDevicesBttn").Enabled;
+                    // A network command given to the form is offered on its toolbar and runs from there.
+                    ((DiscoveryForm)f).setNetworkCommand("DT Networks", (s, e) => ran = true);
+                    get<ToolStrip>(f, "devicesToolbar").Items.Cast<ToolStripItem>().Single(i => i.Text == "DT Networks").PerformClick();
                     f.Close();
                 }, () => call(v, "discoverDevicesBttn_Click"));
                 Assert.Equal("0 " + res("cap_DevicesFound"), found);
                 Assert.False(canCreate);
+                Assert.True(ran);
             }
 
             string ip1 = freeIp(), ip2 = freeIp();
