@@ -809,7 +809,7 @@ namespace Conductor
                     catch (Exception e)
                     {
                         Solmevo.Utility.Logger.logError("Exception checking Intercom Devices.", e);
-                        invalid = false;
+                        invalid = true;
                         break;
                     }
                 }
@@ -842,7 +842,7 @@ namespace Conductor
                     catch (Exception e)
                     {
                         Solmevo.Utility.Logger.logError("Exception checking P.A. Devices.", e);
-                        invalid = false;
+                        invalid = true;
                         break;
                     }
                 }

@@ -135,6 +135,14 @@ namespace Conductor.Tests
                 Assert.Equal(new[] { "The selected zone has no devices." }, Ui.answering(true, () => call(view, "callSelectedBttn_Click", null, EventArgs.Empty)));
                 Assert.Equal(before, status().sessions.Count);
             }
+            // Once the microphone device is deleted, Tools -> Options asks before it saves.
+            Assert.True(DB.deleteDevice(mic));
+            using (OptionsForm o = new OptionsForm())
+            {
+                o.Show();
+                Assert.Equal(new[] { "Some intercom or P.A. devices are not valid. Do you want to save the options anyway?" },
+                    Ui.answering(false, get<Button>(o, "okBttn").PerformClick));
+            }
             AppOptions.paDevices.Clear();
             Assert.True(logged("User admin started a P.A. announcement."));
         }
